@@ -78,9 +78,8 @@ namespace CharCodeConverter
         private bool ConvertFiles(string filePath)
         {
             Encoding fromEncoding = null;
-            // Encoding.Default is the system's ANSI code page, so the Shift-JIS choice follows the
-            // machine's locale.
-            if (radioButtonFromShiftJis.Checked) fromEncoding = Encoding.Default;
+            // The Shift-JIS choice is Shift-JIS itself, whatever the machine's ANSI code page.
+            if (radioButtonFromShiftJis.Checked) fromEncoding = Encoding.GetEncoding("shift_jis");
             if (radioButtonFromUTF8.Checked) fromEncoding = Encoding.UTF8;
             if (radioButtonFromUTF16LE.Checked) fromEncoding = Encoding.Unicode;
             if (radioButtonFromUTF16BE.Checked) fromEncoding = Encoding.BigEndianUnicode;
@@ -90,7 +89,7 @@ namespace CharCodeConverter
             if (radioButtonFromUnknown.Checked) fromEncoding = DetectEncoding(filePath);
 
             Encoding toEncoding = null;
-            if (radioButtonToShiftJis.Checked) toEncoding = Encoding.Default;
+            if (radioButtonToShiftJis.Checked) toEncoding = Encoding.GetEncoding("shift_jis");
             if (radioButtonToUTF8.Checked) toEncoding = Encoding.UTF8;
             if (radioButtonToUTF16LE.Checked) toEncoding = Encoding.Unicode;
             if (radioButtonToUTF16BE.Checked) toEncoding = Encoding.BigEndianUnicode;
