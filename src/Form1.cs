@@ -148,8 +148,8 @@ namespace CharCodeConverter
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 // The whole file is loaded at once, because nkf guesses the encoding from the full
-                // byte sequence.
-                bs = new byte[fs.Length];
+                // byte sequence; the one byte more stays 0, the NUL that ends it for nkf.
+                bs = new byte[fs.Length + 1];
                 fs.Read(bs, 0, bs.Length);
             }
             unsafe

@@ -97,5 +97,35 @@ namespace CharCodeConverter.Tests
                 Assert.Equal(Bytes(choice.Item2, text), Output("to-" + choice.Item1 + ".txt"));
             }
         }
+
+        [Fact]
+        public void UnknownDetectsTheEncodingOfEachFile()
+        {
+            var files = new[]
+            {
+                Write("sjis.txt", ShiftJis.GetBytes(Text)),
+                Write("euc.txt", Encoding.GetEncoding("euc-jp").GetBytes(Text)),
+                // 長さが 8 の倍数なので、NUL で終わらないと nkf はその先のメモリまで読む。
+                Write("jis.txt", Encoding.GetEncoding("iso-2022-jp").GetBytes("日本語のテキスト、カタカナ。ABCDEF")),
+                Write("utf8.txt", Encoding.UTF8.GetBytes(Text)),
+                Write("utf16.txt", Bytes(new UnicodeEncoding(false, true), Text)),
+                Write("utf16be.txt", Bytes(new UnicodeEncoding(true, true), Text)),
+                Write("ascii.txt", Encoding.ASCII.GetBytes("plain ASCII\r\n")),
+            };
+            Assert.Equal(0, new FileInfo(files[2]).Length % 8);
+            using (var form = new DropForm("Unknown", "UTF8"))
+            {
+                form.Drop(files);
+            }
+
+            Assert.Equal(Bytes(Encoding.UTF8, Text), Output("sjis.txt"));
+            Assert.Equal(Bytes(Encoding.UTF8, Text), Output("euc.txt"));
+            Assert.Equal(Bytes(Encoding.UTF8, "日本語のテキスト、カタカナ。ABCDEF"), Output("jis.txt"));
+            Assert.Equal(Bytes(Encoding.UTF8, Text), Output("utf8.txt"));
+            Assert.Equal(Bytes(Encoding.UTF8, Text), Output("utf16.txt"));
+            Assert.Equal(Bytes(Encoding.UTF8, Text), Output("utf16be.txt"));
+            Assert.Equal(Bytes(Encoding.UTF8, "plain ASCII\r\n"), Output("ascii.txt"));
+            Assert.Empty(Directory.GetFiles(dir, "failures-*", SearchOption.AllDirectories));
+        }
     }
 }
