@@ -61,9 +61,7 @@ namespace CharCodeConverter
             {
                 var now = DateTime.Now;
                 string failuresFileName = "failures-" + now.ToString("yyyy-MM-dd-HH-mm-ss") + ".txt";
-                // The folder path is worked out again here, so if the clock has passed into a new
-                // second since the drop began, the report lands in a newer output folder.
-                string failureFilePath = GetOutputFolder(failurePaths[0]) + "\\" + failuresFileName;
+                string failureFilePath = OutputFolder + "\\" + failuresFileName;
                 StreamWriter writer = new StreamWriter(failureFilePath);
                 string content = "文字コードがわからなかったため、処理できませんでした。\n";
                 content += String.Join("\n", failurePaths.ToArray());

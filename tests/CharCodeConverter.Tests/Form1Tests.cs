@@ -127,5 +127,24 @@ namespace CharCodeConverter.Tests
             Assert.Equal(Bytes(Encoding.UTF8, "plain ASCII\r\n"), Output("ascii.txt"));
             Assert.Empty(Directory.GetFiles(dir, "failures-*", SearchOption.AllDirectories));
         }
+
+        [Fact]
+        public void UndetectableFilesAreReportedInTheOutputFolderOfTheDrop()
+        {
+            string good = Write("good.txt", Encoding.UTF8.GetBytes(Text));
+            var bytes = new byte[256];
+            new Random(1).NextBytes(bytes);
+            string bad = Write("other/random.bin", bytes.Select(b => (byte)(b | 0x80)).ToArray());
+            using (var form = new DropForm("Unknown", "UTF8"))
+            {
+                form.Drop(good, bad);
+            }
+
+            string output = Directory.GetDirectories(dir, "output-*").Single();
+            Assert.Equal(Bytes(Encoding.UTF8, Text), File.ReadAllBytes(Path.Combine(output, "good.txt")));
+            Assert.False(File.Exists(Path.Combine(output, "random.bin")));
+            string report = Directory.GetFiles(output, "failures-*.txt").Single();
+            Assert.Equal("文字コードがわからなかったため、処理できませんでした。\n" + bad, File.ReadAllText(report));
+        }
     }
 }
