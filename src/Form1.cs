@@ -49,7 +49,16 @@ namespace CharCodeConverter
                 OutputFolder = GetOutputFolder(filePaths[0]);
                 foreach (var filePath in filePaths)
                 {
-                    bool result = ConvertFiles(filePath);
+                    bool result;
+                    try
+                    {
+                        result = ConvertFiles(filePath);
+                    }
+                    catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                    {
+                        // 読めない・書けないもの (ロック中のファイルやフォルダ) も失敗として報告し、残りのファイルを続ける。
+                        result = false;
+                    }
                     if (!result)
                     {
                         failurePaths.Add(filePath);
@@ -98,16 +107,19 @@ namespace CharCodeConverter
             // report.
             if (fromEncoding == null || toEncoding == null) return false;
 
-            StreamReader sr = new StreamReader(filePath,fromEncoding);
-            string text = sr.ReadToEnd();
-            sr.Close();
+            string text;
+            using (StreamReader sr = new StreamReader(filePath,fromEncoding))
+            {
+                text = sr.ReadToEnd();
+            }
 
             string outputPath = GetOutputPath(filePath);
             // With append set to false, an existing file of the same name in the output folder is
             // overwritten.
-            StreamWriter sw = new StreamWriter(outputPath,false,toEncoding);
-            sw.Write(text);
-            sw.Close();
+            using (StreamWriter sw = new StreamWriter(outputPath,false,toEncoding))
+            {
+                sw.Write(text);
+            }
 
             return true;
         }

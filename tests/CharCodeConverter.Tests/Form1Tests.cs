@@ -58,9 +58,10 @@ namespace CharCodeConverter.Tests
         {
             string first = Write("a.txt", Bytes(Encoding.UTF8, Text));
             string second = Write("sub/b.txt", Encoding.UTF8.GetBytes("二つ目"));
+            string folder = Directory.CreateDirectory(Path.Combine(dir, "folder")).FullName;
             using (var form = new DropForm("UTF8", "ShiftJis"))
             {
-                form.Drop(first, second);
+                form.Drop(first, folder, second);
             }
 
             string output = Directory.GetDirectories(dir, "output-*").Single();
@@ -135,16 +136,17 @@ namespace CharCodeConverter.Tests
             var bytes = new byte[256];
             new Random(1).NextBytes(bytes);
             string bad = Write("other/random.bin", bytes.Select(b => (byte)(b | 0x80)).ToArray());
+            string folder = Directory.CreateDirectory(Path.Combine(dir, "folder")).FullName;
             using (var form = new DropForm("Unknown", "UTF8"))
             {
-                form.Drop(good, bad);
+                form.Drop(good, folder, bad);
             }
 
             string output = Directory.GetDirectories(dir, "output-*").Single();
             Assert.Equal(Bytes(Encoding.UTF8, Text), File.ReadAllBytes(Path.Combine(output, "good.txt")));
             Assert.False(File.Exists(Path.Combine(output, "random.bin")));
             string report = Directory.GetFiles(output, "failures-*.txt").Single();
-            Assert.Equal("文字コードがわからなかったため、処理できませんでした。\n" + bad, File.ReadAllText(report));
+            Assert.Equal("文字コードがわからなかったため、処理できませんでした。\n" + folder + "\n" + bad, File.ReadAllText(report));
         }
     }
 }
