@@ -52,7 +52,7 @@ namespace CharCodeConverter
                     bool result;
                     try
                     {
-                        result = ConvertFiles(filePath);
+                        result = ConvertFile(filePath);
                     }
                     catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                     {
@@ -82,7 +82,7 @@ namespace CharCodeConverter
         }
 
         // 文字コード間で変換するメソッド
-        private bool ConvertFiles(string filePath)
+        private bool ConvertFile(string filePath)
         {
             Encoding fromEncoding = null;
             // The Shift-JIS choice is Shift-JIS itself, whatever the machine's ANSI code page.
@@ -194,7 +194,7 @@ namespace CharCodeConverter
                 }
             }
 
-            // Any code not listed here returns null, and ConvertFiles then counts the file as a
+            // Any code not listed here returns null, and ConvertFile then counts the file as a
             // failure.
             switch (cs)
             {
